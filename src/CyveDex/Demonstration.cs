@@ -23,6 +23,20 @@ namespace CyveDex.Demonstration
 			ShowInTaskbar = false;
 			Controls.Add(label);
 		}
+
+		// Main places the splash and then keeps the program busy until the form is built, before
+		// the window system asks for a paint, so the splash paints itself as soon as it is placed.
+		protected override void OnLocationChanged(System.EventArgs e)
+		{
+			base.OnLocationChanged(e);
+			Control splash = Controls[0];
+			using(Graphics g = splash.CreateGraphics())
+			using(PaintEventArgs paint = new PaintEventArgs(g, splash.ClientRectangle))
+			{
+				InvokePaintBackground(splash, paint);
+				InvokePaint(splash, paint);
+			}
+		}
 	}
 
 	/// <summary>
