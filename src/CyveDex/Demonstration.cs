@@ -50,6 +50,7 @@ namespace CyveDex.Demonstration
 		{
 			browser.Dock = DockStyle.Fill;
 			Size = new Size(600, 450);
+			StartPosition = FormStartPosition.CenterParent;
 			Controls.Add(browser);
 		}
 
