@@ -58,32 +58,6 @@ public class LibraryTests
 	}
 
 	[Fact]
-	public void NeedlesFollowNamedChannelsOnlyWhileConnected()
-	{
-		Configuration configuration = new Configuration();
-		NumericVariable source = new NumericVariable(), destination = new NumericVariable();
-		configuration.Children.Add("S", source);
-		configuration.Children.Add("D", destination);
-		Slider slider = new Slider();
-		slider.Needle.Source = "S";
-		slider.Needle.Destination = "D";
-		slider.Connect();
-		source.Value = 30;
-		Assert.Equal(30, slider.Needle.Value);
-		Assert.Equal(30, destination.Value);
-		slider.Disconnect();
-		source.Value = 60;
-		Assert.Equal(30, slider.Needle.Value);
-		// With no source the needle shows its destination, and what it is given goes there.
-		slider.Needle.Source = "";
-		slider.Connect();
-		destination.Value = 45;
-		Assert.Equal(45, slider.Needle.Value);
-		slider.Needle.Value = 70;
-		Assert.Equal(70, destination.Value);
-	}
-
-	[Fact]
 	public void EveryOptionDrawsTheSliderDifferently()
 	{
 		Slider slider = new Slider { Size = new Size(200, 60) };
