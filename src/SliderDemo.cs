@@ -956,6 +956,8 @@ namespace SliderDemonstration
 			oI.LoadHTMLDoc(Application.StartupPath + @"\InputSliderCode.htm");
 
 			oI.ShowDialog(this);
+			// A closed modal window is only hidden, so it is disposed here.
+			oI.Dispose();
 	
 		}
 	}

@@ -190,6 +190,7 @@ public class SliderDemoTests : IDisposable
 		Click("cmdViewCode");
 		Assert.Equal("View Code", shown.Text);
 		Assert.Equal(Page("InputSliderCode.htm"), text);
+		Assert.True(shown.IsDisposed);
 	}
 
 	[Fact]
