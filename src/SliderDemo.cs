@@ -546,8 +546,7 @@ namespace SliderDemonstration
 
 		private void chkenableThresholds_CheckedChanged(object sender, System.EventArgs e)
 		{
-			bool b = true;
-			enableThresholds(chkenableThresholds.Checked == b, sliderStandard.Scale);
+			enableThresholds(chkenableThresholds.Checked, sliderStandard.Scale);
 		}
 
 		private void chkEnableFill_CheckedChanged(object sender, System.EventArgs e)
