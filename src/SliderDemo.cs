@@ -949,14 +949,14 @@ namespace SliderDemonstration
 		/// </summary>
 		private void cmdViewCode_Click(object sender, System.EventArgs e)
 		{
-			InfoForm oI = new InfoForm();
-			oI.Title = "View Code";
+			InfoForm infoForm = new InfoForm();
+			infoForm.Title = "View Code";
 			
-			oI.LoadHTMLDoc(Application.StartupPath + @"\InputSliderCode.htm");
+			infoForm.LoadHTMLDoc(Application.StartupPath + @"\InputSliderCode.htm");
 
-			oI.ShowDialog(this);
+			infoForm.ShowDialog(this);
 			// A closed modal window is only hidden, so it is disposed here.
-			oI.Dispose();
+			infoForm.Dispose();
 	
 		}
 	}
